@@ -1,0 +1,6 @@
+namespace GalleVan.Common.DataManager.Contracts.HardwareProfile
+{
+    public interface IHardwareProfileItemDataManager
+    {
+    }
+}

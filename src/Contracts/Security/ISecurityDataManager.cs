@@ -1,0 +1,6 @@
+namespace GalleVan.Common.DataManager.Contracts.Security
+{
+    public interface ISecurityDataManager
+    {
+    }
+}

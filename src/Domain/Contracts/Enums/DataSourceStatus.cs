@@ -1,0 +1,8 @@
+namespace GalleVan.Common.Domain.Contracts.Enums
+{
+    public enum DataSourceStatus
+    {
+        NotExisting,
+        Existing
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalleVan.Common.DataManager.Implementation.DataSourceManager
+{
+    public class AppDataSourceManager : DataSourceManagerBase
+    {
+        public AppDataSourceManager()
+            : base("AppData.db")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalleVan.Common.DataManager.Implementation.DataSourceManager
+{
+    public class HardwareProfileDataSourceManager : DataSourceManagerBase
+    {
+        public HardwareProfileDataSourceManager()
+            : base("HardwareProfileData.db")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalleVan.Common.DataManager.Implementation.DataSourceManager
+{
+    public class QueueDataSourceManager : DataSourceManagerBase
+    {
+        public QueueDataSourceManager()
+            : base("QueueData.db")
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using GalleVan.Common.DataManager.Contracts.XmlSerialization;
+
+namespace GalleVan.Common.DataManager.Implementation.SampleData
+{
+    public class DeviceReadableContentXmlSerialization : IDeviceReadableContentXmlSerialization
+    {
+    }
+}
