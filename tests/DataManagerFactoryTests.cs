@@ -29,7 +29,7 @@ namespace GalleVan.Common.DataManager.Tests
         [Fact]
         public void GetHandsOutOneSharedManagerPerRegisteredInterfaceAndThrowsForOthers()
         {
-            Environment.SetEnvironmentVariable("DATA_SOURCE_FOLDER", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "missing"));
+            Environment.SetEnvironmentVariable("DATA_SOURCE_FOLDER", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
 
             var manager = DataManagerFactory.Get<IProjectDataManager>();
             Assert.IsType<ProjectDataManager>(manager);
