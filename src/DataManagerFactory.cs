@@ -109,12 +109,15 @@ namespace GalleVan.Common.DataManager.Factory
             object result;
             // One instance per interface type, cached for the lifetime of the process, so all
             // callers share the same manager object.
-            if (DataManagerImplementations.TryGetValue(type, out result) == false)
+            lock (_locker)
             {
-                // The mapped implementation type needs a public parameterless constructor for
-                // Activator.CreateInstance to build it.
-                result = (T)Activator.CreateInstance(datamanagerType);
-                DataManagerImplementations.Add(type, result);
+                if (DataManagerImplementations.TryGetValue(type, out result) == false)
+                {
+                    // The mapped implementation type needs a public parameterless constructor for
+                    // Activator.CreateInstance to build it.
+                    result = (T)Activator.CreateInstance(datamanagerType);
+                    DataManagerImplementations.Add(type, result);
+                }
             }
 
             return (T)result;

@@ -1,8 +1,15 @@
+using GalleVan.Common.DataManager.Contracts.CalibrationResolution;
 using GalleVan.Common.DataManager.Contracts.Project;
+using GalleVan.Common.DataManager.Contracts.SampleData;
+using GalleVan.Common.DataManager.Contracts.Security;
+using GalleVan.Common.DataManager.Contracts.SmartQueue;
 using GalleVan.Common.DataManager.Factory;
 using GalleVan.Common.DataManager.Implementation.Project;
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace GalleVan.Common.DataManager.Tests
@@ -37,6 +44,23 @@ namespace GalleVan.Common.DataManager.Tests
 
             var exception = Assert.Throws<Exception>(() => DataManagerFactory.Get<IDisposable>());
             Assert.Equal("Type 'IDisposable' can't be created!", exception.Message);
+
+            // Managers requested for the first time by many threads at once: each is created once.
+            var gets = new Func<object>[]
+            {
+                DataManagerFactory.Get<ISmartQueueDataManager>, DataManagerFactory.Get<ISecurityDataManager>,
+                DataManagerFactory.Get<ISampleDataDataManager>, DataManagerFactory.Get<ICalibrationResolutionDataManager>
+            };
+            foreach (var get in gets)
+            {
+                var barrier = new Barrier(64);
+                var tasks = Enumerable.Range(0, 64).Select(index => Task.Factory.StartNew(() =>
+                {
+                    barrier.SignalAndWait();
+                    return get();
+                }, TaskCreationOptions.LongRunning)).ToArray();
+                Assert.All(tasks, task => Assert.Same(tasks[0].Result, task.Result));
+            }
         }
     }
 }
