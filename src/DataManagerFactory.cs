@@ -95,10 +95,10 @@ namespace GalleVan.Common.DataManager.Factory
                 Initialize();
 
             var type = typeof(T);
-            Type datamanagerType;
+            Type dataManagerType;
             // Only interfaces listed in DataManagerTypeDictionary can be requested; any other T is
             // logged and raised as a plain Exception.
-            if (DataManagerTypeDictionary.TryGetValue(type, out datamanagerType) == false)
+            if (DataManagerTypeDictionary.TryGetValue(type, out dataManagerType) == false)
             {
                 var errorMessage = string.Format(CultureInfo.InvariantCulture,
                     "Type '{0}' can't be created!", type.Name);
@@ -115,7 +115,7 @@ namespace GalleVan.Common.DataManager.Factory
                 {
                     // The mapped implementation type needs a public parameterless constructor for
                     // Activator.CreateInstance to build it.
-                    result = (T)Activator.CreateInstance(datamanagerType);
+                    result = (T)Activator.CreateInstance(dataManagerType);
                     DataManagerImplementations.Add(type, result);
                 }
             }
@@ -177,17 +177,17 @@ namespace GalleVan.Common.DataManager.Factory
         private static IDictionary<string, IDataSourceManager> CreateDataSourceManagers()
         {
             //storage for data source managers
-            var @out = new Dictionary<string, IDataSourceManager>();
+            var dataSourceManagers = new Dictionary<string, IDataSourceManager>();
 
             foreach (var kvp in DataSourceManagerTypeDictionary)
             {
                 // The source keys are already unique and the output starts empty, so this check
                 // always passes and every entry gets one new instance.
-                if (@out.ContainsKey(kvp.Key) == false)
-                    @out[kvp.Key] = (IDataSourceManager)Activator.CreateInstance(kvp.Value);
+                if (dataSourceManagers.ContainsKey(kvp.Key) == false)
+                    dataSourceManagers[kvp.Key] = (IDataSourceManager)Activator.CreateInstance(kvp.Value);
             }
 
-            return @out;
+            return dataSourceManagers;
         }
         #endregion Create the instance of the managers for the first load
         #endregion private members
