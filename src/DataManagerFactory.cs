@@ -61,7 +61,7 @@ namespace GalleVan.Common.DataManager.Factory
         //Used dictionary for possible future instances of same Manager.
         private static readonly IDictionary<Type, object> DataManagerImplementations = new Dictionary<Type, object>();
 
-        //Used dictionary for creating DataSourceSManagers
+        //Used dictionary for creating DataSourceManagers
         private static readonly IDictionary<string, Type> DataSourceManagerTypeDictionary = new Dictionary<string, Type>
         {
            { "Simplicity Application Data Source", typeof(AppDataSourceManager) },
