@@ -115,7 +115,7 @@ namespace GalleVan.Common.DataManager.Factory
                 {
                     // The mapped implementation type needs a public parameterless constructor for
                     // Activator.CreateInstance to build it.
-                    result = (T)Activator.CreateInstance(dataManagerType);
+                    result = Activator.CreateInstance(dataManagerType);
                     DataManagerImplementations.Add(type, result);
                 }
             }
